@@ -128,7 +128,7 @@ public sealed partial class DorvaLor : TypeModel
     /// Maps a type to the key used by Serialize and Deserialize. The key starts from the type's
     /// position in knownTypes, but positions 0 to 4, 5, and 6 and 7 are redirected to shared keys.
     /// </summary>
-    protected int GetKeyImpl(Type type)
+    protected override int GetKeyImpl(Type type)
     {
         // IndexOf through IList compares Type objects for equality. A type not in the list,
         // including a subclass of a listed type, gives -1.
@@ -162,7 +162,7 @@ public sealed partial class DorvaLor : TypeModel
     /// throws InvalidCastException before anything is written, and a key with no case writes
     /// nothing.
     /// </summary>
-    protected internal void Serialize(int key, object value, ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoWriter dest)
     {
         switch (key)
         {
@@ -409,7 +409,7 @@ public sealed partial class DorvaLor : TypeModel
     /// the result, and the caller must take that result rather than rely on value being updated.
     /// Value types come back boxed.
     /// </summary>
-    protected internal object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
     {
         switch (key)
         {

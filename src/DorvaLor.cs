@@ -10,7 +10,7 @@
  */
 using System;
 using System.Collections.Generic;
-using Fentera.Data;
+using Defiant.Data;
 using ProtoBuf;
 using ProtoBuf.Meta;
 

@@ -5,29 +5,10 @@
  * the first field, or after the loop when no field arrived, so a caller passing null still gets an
  * object back.
  */
-using UnityEngine;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-using Defiant.Cards;
-using Defiant.Combat;
-using Defiant.Core;
-using Defiant.Core.Events;
-using Defiant.Core.SinglePlayerDLC;
 using Defiant.Data;
-using Defiant.Loot;
-using Defiant.Misc;
-using Defiant.Props;
-using Defiant.TGUI;
-using Defiant.Tiles;
-using Defiant.Ui;
-using Defiant.Utilities;
-using Ext;
-using Ext.DataStructures;
-using Ext.Meshing;
-using Ext.Serialization;
-using Ext.Unity;
-using Microsoft.Extension.Serialization;
 
 public sealed partial class DorvaLor : TypeModel
 {

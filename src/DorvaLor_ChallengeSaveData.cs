@@ -7,31 +7,12 @@
  * field number and wire type. The two lists are written as one repeated field per entry and read
  * back by appending to the list the instance already holds.
  */
-using UnityEngine;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
 using System;
-using Defiant.Cards;
-using Defiant.Combat;
-using Defiant.Core;
-using Defiant.Core.Events;
-using Defiant.Core.SinglePlayerDLC;
 using Defiant.Data;
-using Defiant.Loot;
-using Defiant.Misc;
-using Defiant.Props;
-using Defiant.TGUI;
-using Defiant.Tiles;
-using Defiant.Ui;
-using Defiant.Utilities;
-using Ext;
-using Ext.DataStructures;
-using Ext.Meshing;
-using Ext.Serialization;
-using Ext.Unity;
-using Microsoft.Extension.Serialization;
 
 public sealed partial class DorvaLor : TypeModel
 {

@@ -4,31 +4,12 @@
  * collects consecutive field-1 entries back into a list. Because Read appends to a list the
  * instance already holds, reading into an existing object adds entries instead of replacing them.
  */
-using UnityEngine;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
 using System;
-using Defiant.Cards;
-using Defiant.Combat;
-using Defiant.Core;
-using Defiant.Core.Events;
-using Defiant.Core.SinglePlayerDLC;
 using Defiant.Data;
-using Defiant.Loot;
-using Defiant.Misc;
-using Defiant.Props;
-using Defiant.TGUI;
-using Defiant.Tiles;
-using Defiant.Ui;
-using Defiant.Utilities;
-using Ext;
-using Ext.DataStructures;
-using Ext.Meshing;
-using Ext.Serialization;
-using Ext.Unity;
-using Microsoft.Extension.Serialization;
 
 public sealed partial class DorvaLor : TypeModel
 {

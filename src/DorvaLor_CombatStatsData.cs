@@ -5,30 +5,12 @@
  * go out as one length-delimited sub-message per entry, produced by the Write overload for their
  * element type. A null or empty collection writes nothing for its field number.
  */
-using UnityEngine;
+using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
 using System;
-using Defiant.Cards;
-using Defiant.Combat;
-using Defiant.Core;
-using Defiant.Core.Events;
-using Defiant.Core.SinglePlayerDLC;
 using Defiant.Data;
-using Defiant.Loot;
-using Defiant.Misc;
-using Defiant.Props;
-using Defiant.TGUI;
-using Defiant.Tiles;
-using Defiant.Ui;
-using Defiant.Utilities;
-using Ext;
-using Ext.DataStructures;
-using Ext.Meshing;
-using Ext.Serialization;
-using Ext.Unity;
-using Microsoft.Extension.Serialization;
 
 public sealed partial class DorvaLor : TypeModel
 {
