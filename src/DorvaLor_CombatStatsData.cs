@@ -217,4 +217,161 @@ public sealed partial class DorvaLor : TypeModel
                 }
         }
     }
+
+    /// <summary>
+    /// Mirrors Write field by field. The int lists and the two tallies are appended to what the
+    /// instance already holds, and any other field number is skipped.
+    /// </summary>
+    static Defiant.Data.CombatStatsData Read(Defiant.Data.CombatStatsData __result, ProtoReader __reader)
+    {
+        while(__reader.ReadFieldHeader() > 0)
+        {
+            // Every field, known or not, needs the instance, so it is created and noted once here.
+            if(null == __result)
+                ProtoReader.NoteObject(__result = new Defiant.Data.CombatStatsData(), __reader);
+
+            switch(__reader.FieldNumber)
+            {
+            case 1:
+                __result.PlayerTotalDamage = __reader.ReadSingle();
+                break;
+            
+            case 2:
+                __result.PlayerWeaponAbilityUse = __reader.ReadInt32();
+                break;
+            
+            case 3:
+                __result.PlayerArtifactAbilityUse = __reader.ReadInt32();
+                break;
+            
+            case 4:
+                __result.PlayerProneFinisher = AppendInt32s(__result.PlayerProneFinisher, __reader);
+                break;
+            
+            case 5:
+                __result.PlayerFlurryFinisher = AppendInt32s(__result.PlayerFlurryFinisher, __reader);
+                break;
+            
+            case 6:
+                __result.EnemyAISpawned = __reader.ReadInt32();
+                break;
+            
+            case 7:
+                __result.EnemyAIKilled = AppendInt32s(__result.EnemyAIKilled, __reader);
+                break;
+            
+            case 8:
+                __result.FriendlyAISpawned = __reader.ReadInt32();
+                break;
+            
+            case 9:
+                __result.FriendlyAIKilled = AppendInt32s(__result.FriendlyAIKilled, __reader);
+                break;
+            
+            case 10:
+                __result.EnemyCreatureTypes = __reader.ReadInt32();
+                break;
+            
+            case 11:
+                __result.PlayerRiposte = AppendInt32s(__result.PlayerRiposte, __reader);
+                break;
+            
+            case 12:
+                __result.PlayerBlockBash = AppendInt32s(__result.PlayerBlockBash, __reader);
+                break;
+            
+            case 13:
+                __result.PlayerArmourBreak = AppendInt32s(__result.PlayerArmourBreak, __reader);
+                break;
+            
+            case 14:
+                __result.PlayerHitBy = AppendInt32s(__result.PlayerHitBy, __reader);
+                break;
+            
+            case 15:
+                __result.PlayerCounter = AppendInt32s(__result.PlayerCounter, __reader);
+                break;
+            
+            case 16:
+                __result.PlayerReflect = AppendInt32s(__result.PlayerReflect, __reader);
+                break;
+            
+            case 17:
+                __result.ItemKillTally = AppendTally(__result.ItemKillTally, __reader);
+                break;
+            
+            case 18:
+                __result.ItemHitTally = AppendTally(__result.ItemHitTally, __reader);
+                break;
+            
+            case 19:
+                __result.WasTrapLevel = __reader.ReadBoolean();
+                break;
+            
+            case 20:
+                __result.CompanionAbilityUse = __reader.ReadInt32();
+                break;
+            
+            case 21:
+                __result.CompanionProneFinisher = AppendInt32s(__result.CompanionProneFinisher, __reader);
+                break;
+            
+            case 22:
+                __result.NumPoisonStacks = __reader.ReadInt32();
+                break;
+            
+            case 23:
+                __result.PlayerChargedBash = AppendInt32s(__result.PlayerChargedBash, __reader);
+                break;
+            
+            default:
+                __reader.SkipField();
+                break;
+            }
+        }
+
+        if(null == __result)
+            ProtoReader.NoteObject(__result = new Defiant.Data.CombatStatsData(), __reader);
+
+        return __result;
+    }
+
+    /// <summary>
+    /// Appends the varint whose header was just read, and each one that follows under the same
+    /// field number, to __value, which is created when null.
+    /// </summary>
+    static List<int> AppendInt32s(List<int> __value, ProtoReader __reader)
+    {
+        if(null == __value)
+            __value = new List<int>();
+
+        int __fieldNumber = __reader.FieldNumber;
+        do
+        {
+            __value.Add(__reader.ReadInt32());
+        }
+        while(__reader.TryReadFieldHeader(__fieldNumber));
+        return __value;
+    }
+
+    /// <summary>
+    /// Reads the run of KeyValuePair sub-messages that starts at the header just read into
+    /// __value, which is created when null; a key read again takes the later count.
+    /// </summary>
+    static Dictionary<string, int> AppendTally(Dictionary<string, int> __value, ProtoReader __reader)
+    {
+        if(null == __value)
+            __value = new Dictionary<string, int>();
+
+        int __fieldNumber = __reader.FieldNumber;
+        do
+        {
+            SubItemToken __sub = ProtoReader.StartSubItem(__reader);
+            KeyValuePair<string, int> __item = Read(default(KeyValuePair<string, int>), __reader);
+            ProtoReader.EndSubItem(__sub, __reader);
+            __value[__item.Key] = __item.Value;
+        }
+        while(__reader.TryReadFieldHeader(__fieldNumber));
+        return __value;
+    }
 }
