@@ -9,14 +9,14 @@ public class JobTests
 {
     static readonly TypeModel Model = new DorvaLor();
 
-    static byte[] Bytes(object record)
+    internal static byte[] Bytes(object record)
     {
         var stream = new MemoryStream();
         Model.Serialize(stream, record);
         return stream.ToArray();
     }
 
-    static object Read(byte[] bytes, Type type, object into = null) =>
+    internal static object Read(byte[] bytes, Type type, object into = null) =>
         Model.Deserialize(new MemoryStream(bytes), into, type);
 
     static T RoundTrip<T>(T record) => (T)Read(Bytes(record), typeof(T));
