@@ -19,8 +19,6 @@ public class JobTests
     internal static object Read(byte[] bytes, Type type, object into = null) =>
         Model.Deserialize(new MemoryStream(bytes), into, type);
 
-    static T RoundTrip<T>(T record) => (T)Read(Bytes(record), typeof(T));
-
     static T Fill<T>(T card) where T : CardData
     {
         card.Id = "id"; card.InstanceId = "instance"; card.Pinned = true; card.Difficulty = 2;
@@ -176,7 +174,7 @@ public class JobTests
     [Fact]
     public void MapLayoutOrder()
     {
-        Assert.Equal((MapLayoutData.OrderMethodType)3, RoundTrip((MapLayoutData.OrderMethodType)3));
+        AssertRoundTrip((MapLayoutData.OrderMethodType)3);
     }
 
     [Fact]
