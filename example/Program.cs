@@ -4,6 +4,12 @@ using System;
 using System.IO;
 using Defiant.Data;
 
+if (args.Length != 1)
+{
+    Console.Error.WriteLine("usage: dotnet run --project example -- FILE");
+    return 1;
+}
+
 var save = new ChallengeSaveData
 {
     Version = 3,
@@ -27,3 +33,4 @@ Console.WriteLine($"Version {back.Version}, timer {back.Timer}, challenge set {b
 Console.WriteLine($"Campfire card: {back.CampfireCardData.GetType().Name} {back.CampfireCardData.Id} \"{back.CampfireCardData.Title}\", difficulty {back.CampfireCardData.Difficulty}");
 Console.WriteLine($"Adventure: level {back.AdventureData.LevelIndex}, end encounter {back.AdventureData.EndEncounterCardPrefab}");
 Console.WriteLine($"Started {back.StartTime:u}, campfire access blocked: {back.BlockCampfireAccess}");
+return 0;
