@@ -1,9 +1,9 @@
 /*
  * The remaining overloads that Serialize, Deserialize and the other overloads call: the dungeon
  * sizes, whose two subtypes nest under fields 100 and 200 as the card subtypes do; the pairs that
- * the int-keyed ones in DorvaLor.4.cs leave, in their layout of key in field 1 and value in field
- * 2; the map layout order at the root; and one generic pair for the records that no file gives a
- * member. Null references are left out, as the other writers leave them out.
+ * the int-keyed ones in DorvaLor_TypeKeysAndDispatch.cs leave, in their layout of key in field 1
+ * and value in field 2; the map layout order at the root; and one generic pair for the records
+ * that no file gives a member. Null references are left out, as the other writers leave them out.
  */
 using System;
 using System.Collections.Generic;
@@ -113,7 +113,7 @@ public sealed partial class DorvaLor : TypeModel
 
     /// <summary>
     /// The key goes in field 1 and each score item in its own field-2 sub-item, the layout that
-    /// the matching Read in DorvaLor.4.cs expects.
+    /// the matching Read in DorvaLor_TypeKeysAndDispatch.cs expects.
     /// </summary>
     private static void Write(KeyValuePair<int, List<ScoreItemData>> obj, ProtoWriter dest)
     {
