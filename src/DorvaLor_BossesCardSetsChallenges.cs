@@ -35,9 +35,7 @@ public sealed partial class DorvaLor : TypeModel
                 // it with the reader as the object under construction before any value is stored.
                 if (a == null)
                 {
-                    AnalyticsRewardDeckData understanding = new AnalyticsRewardDeckData();
-                    ProtoReader.NoteObject(understanding, b);
-                    a = understanding;
+                    ProtoReader.NoteObject(a = new AnalyticsRewardDeckData(), b);
                 }
                 // If a field number repeats, the later value overwrites the earlier one, following
                 // protobuf's rule for single values.
@@ -48,9 +46,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    AnalyticsRewardDeckData understanding2 = new AnalyticsRewardDeckData();
-                    ProtoReader.NoteObject(understanding2, b);
-                    a = understanding2;
+                    ProtoReader.NoteObject(a = new AnalyticsRewardDeckData(), b);
                 }
                 a.EncounterCount = b.ReadInt32();
                 continue;
@@ -59,9 +55,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    AnalyticsRewardDeckData understanding3 = new AnalyticsRewardDeckData();
-                    ProtoReader.NoteObject(understanding3, b);
-                    a = understanding3;
+                    ProtoReader.NoteObject(a = new AnalyticsRewardDeckData(), b);
                 }
                 a.EquipmentCount = b.ReadInt32();
                 continue;
@@ -70,9 +64,7 @@ public sealed partial class DorvaLor : TypeModel
             // consumes that field's payload according to its wire type.
             if (a == null)
             {
-                AnalyticsRewardDeckData understanding4 = new AnalyticsRewardDeckData();
-                ProtoReader.NoteObject(understanding4, b);
-                a = understanding4;
+                ProtoReader.NoteObject(a = new AnalyticsRewardDeckData(), b);
             }
             b.SkipField();
         }
@@ -80,9 +72,7 @@ public sealed partial class DorvaLor : TypeModel
         // zero. A default instance is returned, so callers never receive null.
         if (a == null)
         {
-            AnalyticsRewardDeckData understanding5 = new AnalyticsRewardDeckData();
-            ProtoReader.NoteObject(understanding5, b);
-            a = understanding5;
+            ProtoReader.NoteObject(a = new AnalyticsRewardDeckData(), b);
         }
         return a;
     }
@@ -129,9 +119,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    AnalyticsTrialOutcomeData understanding = new AnalyticsTrialOutcomeData();
-                    ProtoReader.NoteObject(understanding, b);
-                    a = understanding;
+                    ProtoReader.NoteObject(a = new AnalyticsTrialOutcomeData(), b);
                 }
                 AnalyticsTrialOutcomeData analyticsTrialOutcomeData = a;
                 string text = b.ReadString();
@@ -148,26 +136,20 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    AnalyticsTrialOutcomeData understanding2 = new AnalyticsTrialOutcomeData();
-                    ProtoReader.NoteObject(understanding2, b);
-                    a = understanding2;
+                    ProtoReader.NoteObject(a = new AnalyticsTrialOutcomeData(), b);
                 }
                 a.Count = b.ReadInt32();
                 continue;
             }
             if (a == null)
             {
-                AnalyticsTrialOutcomeData understanding3 = new AnalyticsTrialOutcomeData();
-                ProtoReader.NoteObject(understanding3, b);
-                a = understanding3;
+                ProtoReader.NoteObject(a = new AnalyticsTrialOutcomeData(), b);
             }
             b.SkipField();
         }
         if (a == null)
         {
-            AnalyticsTrialOutcomeData understanding4 = new AnalyticsTrialOutcomeData();
-            ProtoReader.NoteObject(understanding4, b);
-            a = understanding4;
+            ProtoReader.NoteObject(a = new AnalyticsTrialOutcomeData(), b);
         }
         return a;
     }
@@ -208,9 +190,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    BlackboardData understanding = new BlackboardData();
-                    ProtoReader.NoteObject(understanding, b);
-                    a = understanding;
+                    ProtoReader.NoteObject(a = new BlackboardData(), b);
                 }
                 BlackboardData blackboardData = a;
                 string text = b.ReadString();
@@ -227,26 +207,20 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    BlackboardData understanding2 = new BlackboardData();
-                    ProtoReader.NoteObject(understanding2, b);
-                    a = understanding2;
+                    ProtoReader.NoteObject(a = new BlackboardData(), b);
                 }
                 a.Changes = b.ReadInt32();
                 continue;
             }
             if (a == null)
             {
-                BlackboardData understanding3 = new BlackboardData();
-                ProtoReader.NoteObject(understanding3, b);
-                a = understanding3;
+                ProtoReader.NoteObject(a = new BlackboardData(), b);
             }
             b.SkipField();
         }
         if (a == null)
         {
-            BlackboardData understanding4 = new BlackboardData();
-            ProtoReader.NoteObject(understanding4, b);
-            a = understanding4;
+            ProtoReader.NoteObject(a = new BlackboardData(), b);
         }
         return a;
     }
@@ -327,9 +301,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    BossCreatureSaveData understanding = new BossCreatureSaveData();
-                    ProtoReader.NoteObject(understanding, b);
-                    a = understanding;
+                    ProtoReader.NoteObject(a = new BossCreatureSaveData(), b);
                 }
                 a.CreatureType = b.ReadInt32();
                 continue;
@@ -338,9 +310,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    BossCreatureSaveData understanding2 = new BossCreatureSaveData();
-                    ProtoReader.NoteObject(understanding2, b);
-                    a = understanding2;
+                    ProtoReader.NoteObject(a = new BossCreatureSaveData(), b);
                 }
                 BossCreatureSaveData bossCreatureSaveData = a;
                 // The existing list is reused and appended to, so reading into an instance that
@@ -395,9 +365,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    BossCreatureSaveData understanding3 = new BossCreatureSaveData();
-                    ProtoReader.NoteObject(understanding3, b);
-                    a = understanding3;
+                    ProtoReader.NoteObject(a = new BossCreatureSaveData(), b);
                 }
                 BossCreatureSaveData bossCreatureSaveData2 = a;
                 List<int> list3 = bossCreatureSaveData2.NamingIndicesB;
@@ -438,9 +406,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    BossCreatureSaveData understanding4 = new BossCreatureSaveData();
-                    ProtoReader.NoteObject(understanding4, b);
-                    a = understanding4;
+                    ProtoReader.NoteObject(a = new BossCreatureSaveData(), b);
                 }
                 BossCreatureSaveData bossCreatureSaveData3 = a;
                 List<int> list5 = bossCreatureSaveData3.NamingIndicesC;
@@ -478,17 +444,13 @@ public sealed partial class DorvaLor : TypeModel
             }
             if (a == null)
             {
-                BossCreatureSaveData understanding5 = new BossCreatureSaveData();
-                ProtoReader.NoteObject(understanding5, b);
-                a = understanding5;
+                ProtoReader.NoteObject(a = new BossCreatureSaveData(), b);
             }
             b.SkipField();
         }
         if (a == null)
         {
-            BossCreatureSaveData understanding6 = new BossCreatureSaveData();
-            ProtoReader.NoteObject(understanding6, b);
-            a = understanding6;
+            ProtoReader.NoteObject(a = new BossCreatureSaveData(), b);
         }
         return a;
     }
@@ -543,9 +505,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    BossSaveData understanding = new BossSaveData();
-                    ProtoReader.NoteObject(understanding, b);
-                    a = understanding;
+                    ProtoReader.NoteObject(a = new BossSaveData(), b);
                 }
                 BossSaveData bossSaveData = a;
                 List<BossCreatureSaveData> list = bossSaveData.CreatureSaveData;
@@ -582,9 +542,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    BossSaveData understanding2 = new BossSaveData();
-                    ProtoReader.NoteObject(understanding2, b);
-                    a = understanding2;
+                    ProtoReader.NoteObject(a = new BossSaveData(), b);
                 }
                 BossSaveData bossSaveData2 = a;
                 string text = b.ReadString();
@@ -597,17 +555,13 @@ public sealed partial class DorvaLor : TypeModel
             }
             if (a == null)
             {
-                BossSaveData understanding3 = new BossSaveData();
-                ProtoReader.NoteObject(understanding3, b);
-                a = understanding3;
+                ProtoReader.NoteObject(a = new BossSaveData(), b);
             }
             b.SkipField();
         }
         if (a == null)
         {
-            BossSaveData understanding4 = new BossSaveData();
-            ProtoReader.NoteObject(understanding4, b);
-            a = understanding4;
+            ProtoReader.NoteObject(a = new BossSaveData(), b);
         }
         return a;
     }
@@ -652,9 +606,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    CardSetData understanding = new CardSetData();
-                    ProtoReader.NoteObject(understanding, b);
-                    a = understanding;
+                    ProtoReader.NoteObject(a = new CardSetData(), b);
                 }
                 CardSetData cardSetData = a;
                 List<CardData> list = cardSetData.CardData;
@@ -685,17 +637,13 @@ public sealed partial class DorvaLor : TypeModel
             }
             if (a == null)
             {
-                CardSetData understanding2 = new CardSetData();
-                ProtoReader.NoteObject(understanding2, b);
-                a = understanding2;
+                ProtoReader.NoteObject(a = new CardSetData(), b);
             }
             b.SkipField();
         }
         if (a == null)
         {
-            CardSetData understanding3 = new CardSetData();
-            ProtoReader.NoteObject(understanding3, b);
-            a = understanding3;
+            ProtoReader.NoteObject(a = new CardSetData(), b);
         }
         return a;
     }
@@ -755,9 +703,7 @@ public sealed partial class DorvaLor : TypeModel
             }
             if (a == null)
             {
-                CardSortMethodData understanding = new CardSortMethodData();
-                ProtoReader.NoteObject(understanding, b);
-                a = understanding;
+                ProtoReader.NoteObject(a = new CardSortMethodData(), b);
             }
             b.SkipField();
         }
@@ -765,9 +711,7 @@ public sealed partial class DorvaLor : TypeModel
         // matching what Write emits for one.
         if (a == null)
         {
-            CardSortMethodData understanding2 = new CardSortMethodData();
-            ProtoReader.NoteObject(understanding2, b);
-            a = understanding2;
+            ProtoReader.NoteObject(a = new CardSortMethodData(), b);
         }
         return a;
     }
@@ -808,9 +752,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    CardSortMethodEvenlyDistributeData understanding = new CardSortMethodEvenlyDistributeData();
-                    ProtoReader.NoteObject(understanding, b);
-                    a = understanding;
+                    ProtoReader.NoteObject(a = new CardSortMethodEvenlyDistributeData(), b);
                 }
                 CardSortMethodEvenlyDistributeData cardSortMethodEvenlyDistributeData = a;
                 string text = b.ReadString();
@@ -827,9 +769,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    CardSortMethodEvenlyDistributeData understanding2 = new CardSortMethodEvenlyDistributeData();
-                    ProtoReader.NoteObject(understanding2, b);
-                    a = understanding2;
+                    ProtoReader.NoteObject(a = new CardSortMethodEvenlyDistributeData(), b);
                 }
                 // The 0 or 1 written by the matching Write becomes false or true.
                 a.Random = b.ReadBoolean();
@@ -837,17 +777,13 @@ public sealed partial class DorvaLor : TypeModel
             }
             if (a == null)
             {
-                CardSortMethodEvenlyDistributeData understanding3 = new CardSortMethodEvenlyDistributeData();
-                ProtoReader.NoteObject(understanding3, b);
-                a = understanding3;
+                ProtoReader.NoteObject(a = new CardSortMethodEvenlyDistributeData(), b);
             }
             b.SkipField();
         }
         if (a == null)
         {
-            CardSortMethodEvenlyDistributeData understanding4 = new CardSortMethodEvenlyDistributeData();
-            ProtoReader.NoteObject(understanding4, b);
-            a = understanding4;
+            ProtoReader.NoteObject(a = new CardSortMethodEvenlyDistributeData(), b);
         }
         return a;
     }
@@ -909,9 +845,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    ChallengeData understanding = new ChallengeData();
-                    ProtoReader.NoteObject(understanding, b);
-                    a = understanding;
+                    ProtoReader.NoteObject(a = new ChallengeData(), b);
                 }
                 ChallengeData challengeData = a;
                 string text = b.ReadString();
@@ -926,9 +860,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    ChallengeData understanding2 = new ChallengeData();
-                    ProtoReader.NoteObject(understanding2, b);
-                    a = understanding2;
+                    ProtoReader.NoteObject(a = new ChallengeData(), b);
                 }
                 ChallengeData challengeData2 = a;
                 // The deck already on the challenge, possibly null, is passed to the nested Read
@@ -951,9 +883,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    ChallengeData understanding3 = new ChallengeData();
-                    ProtoReader.NoteObject(understanding3, b);
-                    a = understanding3;
+                    ProtoReader.NoteObject(a = new ChallengeData(), b);
                 }
                 // TimesCompleted, TimesAttempted and BestAdventureProgress are plain int32
                 // varints. Each one is overwritten by the last occurrence of its field.
@@ -964,9 +894,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    ChallengeData understanding4 = new ChallengeData();
-                    ProtoReader.NoteObject(understanding4, b);
-                    a = understanding4;
+                    ProtoReader.NoteObject(a = new ChallengeData(), b);
                 }
                 a.Story = b.ReadBoolean();
                 continue;
@@ -975,9 +903,7 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    ChallengeData understanding5 = new ChallengeData();
-                    ProtoReader.NoteObject(understanding5, b);
-                    a = understanding5;
+                    ProtoReader.NoteObject(a = new ChallengeData(), b);
                 }
                 a.TimesAttempted = b.ReadInt32();
                 continue;
@@ -986,26 +912,20 @@ public sealed partial class DorvaLor : TypeModel
             {
                 if (a == null)
                 {
-                    ChallengeData understanding6 = new ChallengeData();
-                    ProtoReader.NoteObject(understanding6, b);
-                    a = understanding6;
+                    ProtoReader.NoteObject(a = new ChallengeData(), b);
                 }
                 a.BestAdventureProgress = b.ReadInt32();
                 continue;
             }
             if (a == null)
             {
-                ChallengeData understanding7 = new ChallengeData();
-                ProtoReader.NoteObject(understanding7, b);
-                a = understanding7;
+                ProtoReader.NoteObject(a = new ChallengeData(), b);
             }
             b.SkipField();
         }
         if (a == null)
         {
-            ChallengeData understanding8 = new ChallengeData();
-            ProtoReader.NoteObject(understanding8, b);
-            a = understanding8;
+            ProtoReader.NoteObject(a = new ChallengeData(), b);
         }
         return a;
     }
