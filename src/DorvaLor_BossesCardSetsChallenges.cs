@@ -84,14 +84,12 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static void Write(AnalyticsTrialOutcomeData a, ProtoWriter b)
     {
-        bool flag = a.GetType() != typeof(AnalyticsTrialOutcomeData);
-        if (flag)
+        if (a.GetType() != typeof(AnalyticsTrialOutcomeData))
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(AnalyticsTrialOutcomeData), a.GetType());
         }
         string id = a.Id;
-        bool flag2 = id != null;
-        if (flag2)
+        if (id != null)
         {
             // Header 0x0A is field 1 shifted left three bits plus wire type 2. The string's byte
             // length and bytes follow it, so an empty Id still costs two bytes while a null Id
@@ -125,8 +123,7 @@ public sealed partial class DorvaLor : TypeModel
                 string text = b.ReadString();
                 // A null from ReadString leaves the Id already on the instance untouched. Any
                 // string that is read replaces it outright.
-                bool flag = text != null;
-                if (flag)
+                if (text != null)
                 {
                     analyticsTrialOutcomeData.Id = text;
                 }
@@ -160,14 +157,12 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static void Write(BlackboardData a, ProtoWriter b)
     {
-        bool flag = a.GetType() != typeof(BlackboardData);
-        if (flag)
+        if (a.GetType() != typeof(BlackboardData))
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(BlackboardData), a.GetType());
         }
         string jSON = a.JSON;
-        bool flag2 = jSON != null;
-        if (flag2)
+        if (jSON != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, b);
             ProtoWriter.WriteString(jSON, b);
@@ -194,8 +189,7 @@ public sealed partial class DorvaLor : TypeModel
                 }
                 BlackboardData blackboardData = a;
                 string text = b.ReadString();
-                bool flag = text != null;
-                if (flag)
+                if (text != null)
                 {
                     // The text is stored as received. Nothing in this method parses or checks it
                     // as JSON.
@@ -232,8 +226,7 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static void Write(BossCreatureSaveData a, ProtoWriter b)
     {
-        bool flag = a.GetType() != typeof(BossCreatureSaveData);
-        if (flag)
+        if (a.GetType() != typeof(BossCreatureSaveData))
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(BossCreatureSaveData), a.GetType());
         }
@@ -241,8 +234,7 @@ public sealed partial class DorvaLor : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(creatureType, b);
         List<int> namingIndicesA = a.NamingIndicesA;
-        bool flag2 = namingIndicesA != null;
-        if (flag2)
+        if (namingIndicesA != null)
         {
             // Elements are written in list order, and the reader appends them in the same order,
             // so index positions survive a round trip.
@@ -259,8 +251,7 @@ public sealed partial class DorvaLor : TypeModel
             }
         }
         List<int> namingIndicesB = a.NamingIndicesB;
-        bool flag3 = namingIndicesB != null;
-        if (flag3)
+        if (namingIndicesB != null)
         {
             using (IEnumerator<int> enumerator = namingIndicesB.GetEnumerator())
             {
@@ -273,8 +264,7 @@ public sealed partial class DorvaLor : TypeModel
             }
         }
         List<int> namingIndicesC = a.NamingIndicesC;
-        bool flag4 = namingIndicesC != null;
-        if (flag4)
+        if (namingIndicesC != null)
         {
             using (IEnumerator<int> enumerator = namingIndicesC.GetEnumerator())
             {
@@ -318,15 +308,13 @@ public sealed partial class DorvaLor : TypeModel
                 // original reference so the code can tell later whether a new list was created.
                 List<int> list = bossCreatureSaveData.NamingIndicesA;
                 List<int> list2 = list;
-                bool flag = list == null;
-                if (flag)
+                if (list == null)
                 {
                     list = new List<int>();
                 }
                 // Wire type String here means a packed block: one length prefix followed by
                 // back-to-back varints. Any other wire type is treated as a single unpacked value.
-                bool flag2 = b.WireType != WireType.String;
-                if (flag2)
+                if (b.WireType != WireType.String)
                 {
                     // After the first value, TryReadFieldHeader consumes the next header only if
                     // it repeats this field number. So 0x10 0x03 0x10 0x07 yields [3, 7] in one
@@ -352,8 +340,7 @@ public sealed partial class DorvaLor : TypeModel
                 }
                 // The list is assigned back only when it was newly created. A list that already
                 // existed was filled in place and needs no setter call.
-                bool flag3 = list2 != list;
-                if (flag3)
+                if (list2 != list)
                 {
                     bossCreatureSaveData.NamingIndicesA = list;
                 }
@@ -370,13 +357,11 @@ public sealed partial class DorvaLor : TypeModel
                 BossCreatureSaveData bossCreatureSaveData2 = a;
                 List<int> list3 = bossCreatureSaveData2.NamingIndicesB;
                 List<int> list4 = list3;
-                bool flag4 = list3 == null;
-                if (flag4)
+                if (list3 == null)
                 {
                     list3 = new List<int>();
                 }
-                bool flag5 = b.WireType != WireType.String;
-                if (flag5)
+                if (b.WireType != WireType.String)
                 {
                     int fieldNumber = b.FieldNumber;
                     do
@@ -394,8 +379,7 @@ public sealed partial class DorvaLor : TypeModel
                     }
                     ProtoReader.EndSubItem(token2, b);
                 }
-                bool flag6 = list4 != list3;
-                if (flag6)
+                if (list4 != list3)
                 {
                     bossCreatureSaveData2.NamingIndicesB = list3;
                 }
@@ -411,13 +395,11 @@ public sealed partial class DorvaLor : TypeModel
                 BossCreatureSaveData bossCreatureSaveData3 = a;
                 List<int> list5 = bossCreatureSaveData3.NamingIndicesC;
                 List<int> list6 = list5;
-                bool flag7 = list5 == null;
-                if (flag7)
+                if (list5 == null)
                 {
                     list5 = new List<int>();
                 }
-                bool flag8 = b.WireType != WireType.String;
-                if (flag8)
+                if (b.WireType != WireType.String)
                 {
                     int fieldNumber = b.FieldNumber;
                     do
@@ -435,8 +417,7 @@ public sealed partial class DorvaLor : TypeModel
                     }
                     ProtoReader.EndSubItem(token3, b);
                 }
-                bool flag9 = list6 != list5;
-                if (flag9)
+                if (list6 != list5)
                 {
                     bossCreatureSaveData3.NamingIndicesC = list5;
                 }
@@ -461,14 +442,12 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static void Write(BossSaveData a, ProtoWriter b)
     {
-        bool flag = a.GetType() != typeof(BossSaveData);
-        if (flag)
+        if (a.GetType() != typeof(BossSaveData))
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(BossSaveData), a.GetType());
         }
         List<BossCreatureSaveData> creatureSaveData = a.CreatureSaveData;
-        bool flag2 = creatureSaveData != null;
-        if (flag2)
+        if (creatureSaveData != null)
         {
             // Elements must be non-null, because the nested Write starts by calling GetType on its
             // argument.
@@ -484,8 +463,7 @@ public sealed partial class DorvaLor : TypeModel
             }
         }
         string twitchBossName = a.TwitchBossName;
-        bool flag3 = twitchBossName != null;
-        if (flag3)
+        if (twitchBossName != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, b);
             ProtoWriter.WriteString(twitchBossName, b);
@@ -510,8 +488,7 @@ public sealed partial class DorvaLor : TypeModel
                 BossSaveData bossSaveData = a;
                 List<BossCreatureSaveData> list = bossSaveData.CreatureSaveData;
                 List<BossCreatureSaveData> list2 = list;
-                bool flag = list == null;
-                if (flag)
+                if (list == null)
                 {
                     list = new List<BossCreatureSaveData>();
                 }
@@ -531,8 +508,7 @@ public sealed partial class DorvaLor : TypeModel
                     list3.Add(item);
                 }
                 while (b.TryReadFieldHeader(fieldNumber));
-                bool flag2 = list2 != list;
-                if (flag2)
+                if (list2 != list)
                 {
                     bossSaveData.CreatureSaveData = list;
                 }
@@ -546,8 +522,7 @@ public sealed partial class DorvaLor : TypeModel
                 }
                 BossSaveData bossSaveData2 = a;
                 string text = b.ReadString();
-                bool flag3 = text != null;
-                if (flag3)
+                if (text != null)
                 {
                     bossSaveData2.TwitchBossName = text;
                 }
@@ -572,16 +547,14 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static void Write(CardSetData a, ProtoWriter b)
     {
-        bool flag = a.GetType() != typeof(CardSetData);
-        if (flag)
+        if (a.GetType() != typeof(CardSetData))
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(CardSetData), a.GetType());
         }
         // Elements must be non-null for the same reason as the creature list: the nested write
         // receives each element as its object to serialise.
         List<CardData> cardData = a.CardData;
-        bool flag2 = cardData != null;
-        if (flag2)
+        if (cardData != null)
         {
             foreach (CardData cardData2 in cardData)
             {
@@ -611,8 +584,7 @@ public sealed partial class DorvaLor : TypeModel
                 CardSetData cardSetData = a;
                 List<CardData> list = cardSetData.CardData;
                 List<CardData> list2 = list;
-                bool flag = list == null;
-                if (flag)
+                if (list == null)
                 {
                     list = new List<CardData>();
                 }
@@ -628,8 +600,7 @@ public sealed partial class DorvaLor : TypeModel
                     list3.Add(item);
                 }
                 while (b.TryReadFieldHeader(fieldNumber));
-                bool flag2 = list2 != list;
-                if (flag2)
+                if (list2 != list)
                 {
                     cardSetData.CardData = list;
                 }
@@ -655,9 +626,7 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static void Write(CardSortMethodData a, ProtoWriter b)
     {
-        CardSortMethodEvenlyDistributeData card;
-        bool flag = (card = (a as CardSortMethodEvenlyDistributeData)) != null;
-        if (flag)
+        if (a is CardSortMethodEvenlyDistributeData card)
         {
             // The header for field 100 with wire type 2 is the varint of 802 (100 shifted left
             // three bits is 800, plus 2), which takes two bytes: 0xA2 0x06.
@@ -670,8 +639,7 @@ public sealed partial class DorvaLor : TypeModel
         }
         else
         {
-            bool flag2 = a.GetType() != typeof(CardSortMethodData);
-            if (flag2)
+            if (a.GetType() != typeof(CardSortMethodData))
             {
                 TypeModel.ThrowUnexpectedSubtype(typeof(CardSortMethodData), a.GetType());
             }
@@ -722,14 +690,12 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static void Write(CardSortMethodEvenlyDistributeData a, ProtoWriter b)
     {
-        bool flag = a.GetType() != typeof(CardSortMethodEvenlyDistributeData);
-        if (flag)
+        if (a.GetType() != typeof(CardSortMethodEvenlyDistributeData))
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(CardSortMethodEvenlyDistributeData), a.GetType());
         }
         string groupId = a.GroupId;
-        bool flag2 = groupId != null;
-        if (flag2)
+        if (groupId != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, b);
             ProtoWriter.WriteString(groupId, b);
@@ -756,8 +722,7 @@ public sealed partial class DorvaLor : TypeModel
                 }
                 CardSortMethodEvenlyDistributeData cardSortMethodEvenlyDistributeData = a;
                 string text = b.ReadString();
-                bool flag = text != null;
-                if (flag)
+                if (text != null)
                 {
                     // A GroupId that is read replaces the existing one. When the field is absent,
                     // the instance keeps its initial value.
@@ -794,21 +759,18 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static void Write(ChallengeData a, ProtoWriter b)
     {
-        bool flag = a.GetType() != typeof(ChallengeData);
-        if (flag)
+        if (a.GetType() != typeof(ChallengeData))
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(ChallengeData), a.GetType());
         }
         string id = a.Id;
-        bool flag2 = id != null;
-        if (flag2)
+        if (id != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, b);
             ProtoWriter.WriteString(id, b);
         }
         PlayerDeckData playerDeckData = a.PlayerDeckData;
-        bool flag3 = playerDeckData != null;
-        if (flag3)
+        if (playerDeckData != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, b);
             // The deck travels as a length-delimited sub-item written by the PlayerDeckData
@@ -849,8 +811,7 @@ public sealed partial class DorvaLor : TypeModel
                 }
                 ChallengeData challengeData = a;
                 string text = b.ReadString();
-                bool flag = text != null;
-                if (flag)
+                if (text != null)
                 {
                     challengeData.Id = text;
                 }
@@ -872,8 +833,7 @@ public sealed partial class DorvaLor : TypeModel
                 SubItemToken token = ProtoReader.StartSubItem(b);
                 PlayerDeckData playerDeckData = Read(obj, b);
                 ProtoReader.EndSubItem(token, b);
-                bool flag2 = playerDeckData != null;
-                if (flag2)
+                if (playerDeckData != null)
                 {
                     challengeData2.PlayerDeckData = playerDeckData;
                 }
@@ -936,14 +896,12 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static void Write(ChallengeResultData a, ProtoWriter b)
     {
-        bool flag = a.GetType() != typeof(ChallengeResultData);
-        if (flag)
+        if (a.GetType() != typeof(ChallengeResultData))
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(ChallengeResultData), a.GetType());
         }
         string challengeId = a.ChallengeId;
-        bool flag2 = challengeId != null;
-        if (flag2)
+        if (challengeId != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, b);
             ProtoWriter.WriteString(challengeId, b);
@@ -951,8 +909,7 @@ public sealed partial class DorvaLor : TypeModel
         // GoldTokenId is written independently of ChallengeId. Either string can be present
         // without the other, and the reader treats a missing one as absent.
         string goldTokenId = a.GoldTokenId;
-        bool flag3 = goldTokenId != null;
-        if (flag3)
+        if (goldTokenId != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, b);
             ProtoWriter.WriteString(goldTokenId, b);
