@@ -22,34 +22,32 @@ public sealed partial class DorvaLor : TypeModel
         // Reading starts from the incoming pair's contents, so a field absent from the stream
         // keeps its incoming value. When Deserialize is given null it passes a default pair, which
         // means key 0 and a null list.
-        int num = value.Key;
-        System.Collections.Generic.List<Defiant.Data.ScoreItemData> value3 = value.Value;
-        int num2;
+        int key = value.Key;
+        System.Collections.Generic.List<Defiant.Data.ScoreItemData> list = value.Value;
+        int num;
         // ReadFieldHeader returns 0 at the end of the current message, which ends the loop.
-        while ((num2 = source.ReadFieldHeader()) > 0)
+        while ((num = source.ReadFieldHeader()) > 0)
         {
-            switch (num2)
+            switch (num)
             {
             case 1:
                 // If field 1 appears more than once, the last value read wins.
-                num = source.ReadInt32();
+                key = source.ReadInt32();
                 break;
             case 2:
             {
-                System.Collections.Generic.List<Defiant.Data.ScoreItemData> value2 = value3;
                 // The field number is saved so that the do-while below only consumes headers that
                 // repeat this same field.
                 int field = source.FieldNumber;
                 // The list is created only when none was supplied. An existing list from the
                 // incoming pair is appended to rather than replaced, so its old items stay in
                 // front of the new ones.
-                if (value3 == null)
+                if (list == null)
                 {
-                    value3 = new System.Collections.Generic.List<Defiant.Data.ScoreItemData>();
+                    list = new System.Collections.Generic.List<Defiant.Data.ScoreItemData>();
                 }
                 do
                 {
-                    System.Collections.Generic.List<Defiant.Data.ScoreItemData> value4 = value3;
                     // Each item is a length-delimited sub-message. StartSubItem limits reading to
                     // that item so the nested Read stops at its end. EndSubItem must get this same
                     // token, or the reader's position goes out of step with the outer message.
@@ -58,15 +56,9 @@ public sealed partial class DorvaLor : TypeModel
                     // an earlier one.
                     Defiant.Data.ScoreItemData item = Read((Defiant.Data.ScoreItemData)null, source);
                     ProtoReader.EndSubItem(token, source);
-                    value4.Add(item);
+                    list.Add(item);
                 }
                 while (source.TryReadFieldHeader(field));
-                // This list is non-null only when the list was created during this call.
-                System.Collections.Generic.List<Defiant.Data.ScoreItemData> list = (object)value2 == (object)value3 ? null : value3;
-                if (list != null)
-                {
-                    value3 = list;
-                }
                 break;
             }
             default:
@@ -77,7 +69,7 @@ public sealed partial class DorvaLor : TypeModel
         }
         // KeyValuePair cannot be changed in place, so a new pair is returned. Callers must use the
         // return value rather than the pair they passed in.
-        return new System.Collections.Generic.KeyValuePair<int, System.Collections.Generic.List<Defiant.Data.ScoreItemData>>(num, value3);
+        return new System.Collections.Generic.KeyValuePair<int, System.Collections.Generic.List<Defiant.Data.ScoreItemData>>(key, list);
     }
 
     /// <summary>
@@ -103,15 +95,15 @@ public sealed partial class DorvaLor : TypeModel
     /// </summary>
     private static System.Collections.Generic.KeyValuePair<int, int> Read(System.Collections.Generic.KeyValuePair<int, int> value, ProtoReader source)
     {
-        int num = value.Key;
+        int key = value.Key;
         int value2 = value.Value;
-        int num2;
-        while ((num2 = source.ReadFieldHeader()) > 0)
+        int num;
+        while ((num = source.ReadFieldHeader()) > 0)
         {
-            switch (num2)
+            switch (num)
             {
             case 1:
-                num = source.ReadInt32();
+                key = source.ReadInt32();
                 break;
             case 2:
                 value2 = source.ReadInt32();
@@ -121,7 +113,7 @@ public sealed partial class DorvaLor : TypeModel
                 break;
             }
         }
-        return new System.Collections.Generic.KeyValuePair<int, int>(num, value2);
+        return new System.Collections.Generic.KeyValuePair<int, int>(key, value2);
     }
 
     /// <summary>
