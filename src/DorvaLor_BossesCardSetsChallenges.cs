@@ -161,11 +161,11 @@ public sealed partial class DorvaLor : TypeModel
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(BlackboardData), a.GetType());
         }
-        string jSON = a.JSON;
-        if (jSON != null)
+        string json = a.JSON;
+        if (json != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-            ProtoWriter.WriteString(jSON, b);
+            ProtoWriter.WriteString(json, b);
         }
         int changes = a.Changes;
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);

@@ -361,11 +361,11 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 				if (val2 == null) val2 = new global::System.Collections.Generic.List<string>();
 				// FieldNumber is the number of the header just read, here 2. The do/while keeps
 				// reading strings for as long as the next header carries that same number.
-				int idx1 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					val2.Add(source.ReadString());
-				} while (source.TryReadFieldHeader(idx1));
+				} while (source.TryReadFieldHeader(fieldNumber));
 				// The property is set only when a new list was created here. An existing list was
 				// filled in place and needs no reassignment.
 				global::System.Collections.Generic.List<string> newList2 = (global::System.Collections.Generic.List<string>.ReferenceEquals(origList2, val2) ? null : val2);
@@ -379,11 +379,11 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 				global::System.Collections.Generic.List<string> val3 = snapshotObj3.LastChosenCards;
 				global::System.Collections.Generic.List<string> origList3 = val3;
 				if (val3 == null) val3 = new global::System.Collections.Generic.List<string>();
-				int idx1 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					val3.Add(source.ReadString());
-				} while (source.TryReadFieldHeader(idx1));
+				} while (source.TryReadFieldHeader(fieldNumber));
 				global::System.Collections.Generic.List<string> newList3 = (global::System.Collections.Generic.List<string>.ReferenceEquals(origList3, val3) ? null : val3);
 				if (newList3 != null) snapshotObj3.LastChosenCards = newList3;
 				break;
@@ -395,11 +395,11 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 				global::System.Collections.Generic.List<string> val4 = snapshotObj4.CardsToRecirculate;
 				global::System.Collections.Generic.List<string> origList4 = val4;
 				if (val4 == null) val4 = new global::System.Collections.Generic.List<string>();
-				int idx1 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					val4.Add(source.ReadString());
-				} while (source.TryReadFieldHeader(idx1));
+				} while (source.TryReadFieldHeader(fieldNumber));
 				global::System.Collections.Generic.List<string> newList4 = (global::System.Collections.Generic.List<string>.ReferenceEquals(origList4, val4) ? null : val4);
 				if (newList4 != null) snapshotObj4.CardsToRecirculate = newList4;
 				break;
@@ -444,11 +444,11 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 				global::System.Collections.Generic.List<string> val8 = snapshotObj8.EndEncounterNameKeys;
 				global::System.Collections.Generic.List<string> origList8 = val8;
 				if (val8 == null) val8 = new global::System.Collections.Generic.List<string>();
-				int idx1 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					val8.Add(source.ReadString());
-				} while (source.TryReadFieldHeader(idx1));
+				} while (source.TryReadFieldHeader(fieldNumber));
 				global::System.Collections.Generic.List<string> newList8 = (global::System.Collections.Generic.List<string>.ReferenceEquals(origList8, val8) ? null : val8);
 				if (newList8 != null) snapshotObj8.EndEncounterNameKeys = newList8;
 				break;
@@ -460,11 +460,11 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 				global::System.Collections.Generic.List<string> val9 = snapshotObj9.ExitEncounterNameKeys;
 				global::System.Collections.Generic.List<string> origList9 = val9;
 				if (val9 == null) val9 = new global::System.Collections.Generic.List<string>();
-				int idx1 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					val9.Add(source.ReadString());
-				} while (source.TryReadFieldHeader(idx1));
+				} while (source.TryReadFieldHeader(fieldNumber));
 				global::System.Collections.Generic.List<string> newList9 = (global::System.Collections.Generic.List<string>.ReferenceEquals(origList9, val9) ? null : val9);
 				if (newList9 != null) snapshotObj9.ExitEncounterNameKeys = newList9;
 				break;
@@ -476,11 +476,11 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 				global::System.Collections.Generic.List<string> val10 = snapshotObj10.LastDealerCardInstances;
 				global::System.Collections.Generic.List<string> origList10 = val10;
 				if (val10 == null) val10 = new global::System.Collections.Generic.List<string>();
-				int idx1 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					val10.Add(source.ReadString());
-				} while (source.TryReadFieldHeader(idx1));
+				} while (source.TryReadFieldHeader(fieldNumber));
 				global::System.Collections.Generic.List<string> newList10 = (global::System.Collections.Generic.List<string>.ReferenceEquals(origList10, val10) ? null : val10);
 				if (newList10 != null) snapshotObj10.LastDealerCardInstances = newList10;
 				break;
@@ -548,7 +548,7 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 				global::System.Collections.Generic.List<global::Defiant.Data.AdventureTrackingData> val13 = snapshotObj13.CompletedAdventures;
 				global::System.Collections.Generic.List<global::Defiant.Data.AdventureTrackingData> origList13 = val13;
 				if (val13 == null) val13 = new global::System.Collections.Generic.List<global::Defiant.Data.AdventureTrackingData>();
-				int idx1 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					ProtoBuf.SubItemToken tok13 = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -559,7 +559,7 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 					global::Defiant.Data.AdventureTrackingData item13 = Read(default(global::Defiant.Data.AdventureTrackingData), source);
 					ProtoBuf.ProtoReader.EndSubItem(tok13, source);
 					val13.Add(item13);
-				} while (source.TryReadFieldHeader(idx1));
+				} while (source.TryReadFieldHeader(fieldNumber));
 				global::System.Collections.Generic.List<global::Defiant.Data.AdventureTrackingData> newList13 = (global::System.Collections.Generic.List<global::Defiant.Data.AdventureTrackingData>.ReferenceEquals(origList13, val13) ? null : val13);
 				if (newList13 != null) snapshotObj13.CompletedAdventures = newList13;
 				break;
@@ -696,13 +696,13 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 				global::System.Collections.Generic.List<string> val10 = snapshotObj10.EncounterIds;
 				global::System.Collections.Generic.List<string> origList10 = val10;
 				if (val10 == null) val10 = new global::System.Collections.Generic.List<string>();
-				int idx1 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					// The do/while reads consecutive field-1 strings in one pass. Non-adjacent
 					// ones re-enter this case and are appended to the same list.
 					val10.Add(source.ReadString());
-				} while (source.TryReadFieldHeader(idx1));
+				} while (source.TryReadFieldHeader(fieldNumber));
 				global::System.Collections.Generic.List<string> newList10 = (global::System.Collections.Generic.List<string>.ReferenceEquals(origList10, val10) ? null : val10);
 				if (newList10 != null) snapshotObj10.EncounterIds = newList10;
 				break;
@@ -714,7 +714,7 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 				global::System.Collections.Generic.List<global::Defiant.Data.AnalyticsTrialOutcomeData> val11 = snapshotObj11.TrialOutcomes;
 				global::System.Collections.Generic.List<global::Defiant.Data.AnalyticsTrialOutcomeData> origList11 = val11;
 				if (val11 == null) val11 = new global::System.Collections.Generic.List<global::Defiant.Data.AnalyticsTrialOutcomeData>();
-				int idx1 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					ProtoBuf.SubItemToken tok11 = ProtoBuf.ProtoReader.StartSubItem(source);
@@ -723,7 +723,7 @@ public sealed partial class DorvaLor : ProtoBuf.Meta.TypeModel
 					global::Defiant.Data.AnalyticsTrialOutcomeData item11 = Read(default(global::Defiant.Data.AnalyticsTrialOutcomeData), source);
 					ProtoBuf.ProtoReader.EndSubItem(tok11, source);
 					val11.Add(item11);
-				} while (source.TryReadFieldHeader(idx1));
+				} while (source.TryReadFieldHeader(fieldNumber));
 				global::System.Collections.Generic.List<global::Defiant.Data.AnalyticsTrialOutcomeData> newList11 = (global::System.Collections.Generic.List<global::Defiant.Data.AnalyticsTrialOutcomeData>.ReferenceEquals(origList11, val11) ? null : val11);
 				if (newList11 != null) snapshotObj11.TrialOutcomes = newList11;
 				break;
