@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using Defiant.Data;
 using Xunit;
-using static JobTests;
+using static RoundTripTests;
 
-public class RuleTests
+public class WireFormatTests
 {
     [Fact]
     public void SubtypeFieldsComeFirstEachNestedInItsOwnSubItem()

@@ -5,7 +5,7 @@ using Defiant.Data;
 using ProtoBuf.Meta;
 using Xunit;
 
-public class JobTests
+public class RoundTripTests
 {
     static readonly TypeModel Model = new DorvaLor();
 
